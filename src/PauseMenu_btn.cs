@@ -23,8 +23,8 @@ public class PauseMenu_btn : MonoBehaviour
  		int offset = 80;//offset btn pos
  		
  		
- 		// Undoes the pause: it hides the panel, gives back tilt input to the player cars and
- 		// brings back the pause button.
+ 		// Undoes the pause: it hides the panel, gives back driving and tilt input to the player
+ 		// cars and tilt input to the AI cars, and brings back the pause button.
  		if (GUI.Button (new Rect (col, row, width, height), "RESUME"))//start btn
 		{		
 			GameOver.active=false;
@@ -32,7 +32,15 @@ public class PauseMenu_btn : MonoBehaviour
 			PlayerScript.GetComponent<AccelerometerInput> ().enabled = true;
 			PlayerScript2.GetComponent<AccelerometerInput> ().enabled = true;
 			PlayerScript3.GetComponent<AccelerometerInput> ().enabled = true;
+			PlayerScript.GetComponent<NewDriving> ().enabled = true;
+			PlayerScript2.GetComponent<NewDriving> ().enabled = true;
+			PlayerScript3.GetComponent<NewDriving> ().enabled = true;
 			pause.GetComponent<PauseMenu> ().enabled = true;
+			PauseMenu menu = pause.GetComponent<PauseMenu> ();
+			foreach (GameObject car in new GameObject[] {menu.AIcar1, menu.AIcar2, menu.AIcar3, menu.AIcar4, menu.AIcar5,
+				menu.AIcar6, menu.AIcar7, menu.AIcar8, menu.AIcar9, menu.AIcar10, menu.AIcar11, menu.AIcar12, menu.AIcar13,
+				menu.AIcar14, menu.AIcar15, menu.AIcar16, menu.AIcar17, menu.AIcar18, menu.AIcar19, menu.AIcar20})
+				car.GetComponent<AccelerometerInput> ().enabled = true;
 			
 			// This is the counterpart of the stopScoreUpdate message sent when pausing.
 			Score.SendMessage("stopScoreResume");

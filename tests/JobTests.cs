@@ -149,6 +149,8 @@ public class JobTests {
 		Host.Click(535, 200);
 		Assert.False(Host.Find("GameOver").active);
 		Assert.True(Host.Find("PlayerScript3").GetComponent<AccelerometerInput>().enabled);
+		Assert.True(Host.Find("PlayerScript3").GetComponent<NewDriving>().enabled);
+		Assert.True(Host.Find("AIcar20").GetComponent<AccelerometerInput>().enabled);
 		Assert.True(Host.Find("pause").GetComponent<PauseMenu>().enabled);
 		Host.Frames(1);
 		Assert.Equal(0.02, Host.Find("Score").GetComponent<Score>().score, 4);
