@@ -13,10 +13,10 @@ public class MoveRoads : MonoBehaviour {
 	void Start () {
 		
 		for (int i = 0; i < numberOfRoads; i++) {
-			Transform tmp = Instantiate(prefab) as Transform;
+			Transform road = Instantiate(prefab) as Transform;
 			// Tiles are laid end to end along z: with length L they start at 0, L and 2L.
-			tmp.Translate(0, posY, i * tmp.localScale.z);
-			roads.AddLast(tmp);
+			road.Translate(0, posY, i * road.localScale.z);
+			roads.AddLast(road);
 		}
 		
 	}
@@ -31,11 +31,11 @@ public class MoveRoads : MonoBehaviour {
 		if (firstRoad.localPosition.z < -15){
 			roads.Remove(firstRoad);
 			Destroy(firstRoad.gameObject);
-			Transform obj = Instantiate(
+			Transform newRoad = Instantiate(
 				prefab,
 				new Vector3(0, posY, (lastRoad.localPosition.z + lastRoad.localScale.z)),
 				Quaternion.identity) as Transform;					
-			roads.AddLast(obj);
+			roads.AddLast(newRoad);
 	  }
 		
 		foreach (Transform t in roads){
