@@ -18,13 +18,13 @@ static class Program {
 		Host.Click(100, 100);
 		Host.Click(270, 150);
 		
-		Console.WriteLine("4, 5. Start menu: PLAY over the mirrored background, then a click on PLAY");
+		Console.WriteLine("4. Start menu: PLAY over the mirrored background, then a click on PLAY");
 		Host.Open<Normal_Flip_bg>().background = new Texture2D(640, 720) { name = "background" };
 		new GameObject("Play").AddComponent<Play>();
 		Host.Frames(1);
 		Host.Click(640, 335);
 		
-		Console.WriteLine("6-9. Level: first frame, then two seconds of driving with a tilt of 0.5 and a tap");
+		Console.WriteLine("5. Level: first frame, then two seconds of driving with a tilt of 0.5 and a tap");
 		Host.Level();
 		Host.Frames(1);
 		Show();
@@ -35,11 +35,11 @@ static class Program {
 		Host.Frames(99);
 		Show();
 		
-		Console.WriteLine("10. A click on the pause button, then one second");
+		Console.WriteLine("6. A click on the pause button, then one second");
 		Host.Click(270, 570);
 		Host.Frames(50);
 		Show();
-		Console.WriteLine("11. RESUME, then one second; pause again and TUTORIAL, MENU, EXIT");
+		Console.WriteLine("7. RESUME, then one second; pause again and TUTORIAL, MENU, EXIT");
 		Host.Click(640, 240);
 		Host.Frames(50);
 		Show();
@@ -49,7 +49,7 @@ static class Program {
 		Host.Click(640, 480);
 		Console.WriteLine("  quit: " + Application.quit);
 		
-		Console.WriteLine("12. In a new level an AI car, then the player car, enters LevelUP; in another, LevelUP2");
+		Console.WriteLine("8. In a new level an AI car, then the player car, enters LevelUP; in another, LevelUP2");
 		Host.Level();
 		Host.Touch(Host.Find("LevelUP"), Host.Find("AIcar1"));
 		Console.WriteLine("  after the AI car: level " + (Application.loadedLevelName ?? "none"));
@@ -60,14 +60,14 @@ static class Program {
 		GameObject car = Host.Find("PlayerScript");
 		Host.Touch(Host.Find("LevelUP2"), car);
 		
-		Console.WriteLine("13. The player car enters the Help trigger");
+		Console.WriteLine("9. The player car enters the Help trigger");
 		Host.Touch(Host.Find("Help"), car);
 		Console.WriteLine("  taptospeed " + Host.Find("taptospeed").active + ", tilt " + Host.Find("tilt").active + ", tiltTexture " + Host.Find("tiltTexture").active);
-		Console.WriteLine("14. The player car enters the PlayAgain trigger");
+		Console.WriteLine("10. The player car enters the PlayAgain trigger");
 		Host.Touch(Host.Find("PlayAgain"), car);
 		Console.WriteLine("  GameOver renderer " + Host.Find("GameOverSign").GetComponent<MeshRenderer>().enabled + ", trigger left: " + (Host.Find("PlayAgain") != null));
 		
-		Console.WriteLine("15. Play-again menu: Home, PlayAgain, Exit");
+		Console.WriteLine("11. Play-again menu: Home, PlayAgain, Exit");
 		Host.Open<PlayAgainbutton>();
 		Application.quit = false;
 		Host.Frames(1);

@@ -1,13 +1,13 @@
-// One short test a job of the game, through the scripts of src/ as the example's host joins them.
+// Tests of the game's scripts, run through the example's host as it joins them.
 using System;
 using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class JobTests {
+public class GameTests {
 	
-	public JobTests () {
+	public GameTests () {
 		Time.deltaTime = 0.02f;
 		Input.tap = false;
 		Input.acceleration = Vector3.zero;
